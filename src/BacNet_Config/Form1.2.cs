@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Diagnostics;
 using ModbusLib;
+using System.Xml;
 
 namespace BacNet_Config
 {
@@ -719,6 +720,86 @@ namespace BacNet_Config
             if (!m_bCheckChange)
                 return;
             SelectOption("Dampers", checkBoxCTSD.Checked, (short)m_nIndexUnit);
+        }
+
+        // SelectOption: selects or clears the objects of an option for one unit.
+        private void SelectOption(string sOption, bool bSelect, short nIndexUnit)
+        {
+            if (nIndexUnit < 0 || nIndexUnit >= m_nMaxUnits)
+                return;
+
+            string sFilter = string.Format("#{0} ", nIndexUnit + 1);
+            XmlNodeList row = m_docBACnet.GetElementsByTagName("row");
+            for (short i = 0; i < row.Count; i++)
+            {
+                XmlAttribute attribMnemonic = row.Item(i).Attributes["Mnemonic"];
+                XmlAttribute attribOption = row.Item(i).Attributes["Option"];
+                if (attribMnemonic == null || attribOption == null || attribOption.Value != sOption || attribMnemonic.Value.IndexOf(sFilter) != 0)
+                    continue;
+                row.Item(i).Attributes["Selected"].Value = bSelect ? "1" : "0";
+                // show it in the list.
+                foreach (ListViewItem lvi in listViewObjects.Items)
+                {
+                    if (lvi.SubItems[1].Text == attribMnemonic.Value)
+                        lvi.Checked = bSelect;
+                }
+            }
+        }
+
+        // SelectChangeOver: selects or clears the change-over objects for one unit.
+        private void SelectChangeOver(bool bSelect, short nIndexUnit)
+        {
+            SelectOption("ChangeOver", bSelect, nIndexUnit);
+        }
+
+        // ShowSelection: shows or hides the option boxes of a unit type, checked as the unit's objects are selected.
+        private void ShowSelection(short nUnitType, bool bShow, short nIndexUnit)
+        {
+            CheckBox[] arCheckBox;
+            string[] arOption;
+            if (nUnitType == (short)UnitType.PressurizationUnit)
+            {
+                arCheckBox = new CheckBox[] { checkBoxCPPX, checkBoxPOCPX, checkBoxBAPX, checkBoxKWEXTPX, checkBoxNVPX, checkBoxKWoutPX, checkBoxCTPX, checkBoxSelPH };
+                arOption = new string[] { "CP", "POC", "ExtWaterPOH", "ExtElecPOH", "IntWaterPOH", "IntElecPOH", "Dampers", "Preheater" };
+            }
+            else if (nUnitType == (short)UnitType.SD)
+            {
+                arCheckBox = new CheckBox[] { checkBoxCPSD, checkBoxPOCSD, checkBoxBASD, checkBoxKWOUTSD, checkBox2FANSD, checkBoxCTSD };
+                arOption = new string[] { "CP", "POC", "ExtWaterPOH", "ExtElecPOH", "Fan2", "Dampers" };
+            }
+            else if (nUnitType == (short)UnitType.Revitalization)
+            {
+                arCheckBox = new CheckBox[] { checkBoxCPRX, checkBoxPOCRX, checkBoxBARX, checkBoxKWEXTRX, checkBoxNVRX, checkBoxKWOUTRX, checkBoxCTRX };
+                arOption = new string[] { "CP", "POC", "ExtWaterPOH", "ExtElecPOH", "IntWaterPOH", "IntElecPOH", "Dampers" };
+            }
+            else
+                return;
+
+            // the boxes' handlers must not change the selection.
+            bool bCheckChange = m_bCheckChange;
+            m_bCheckChange = false;
+            string sFilter = string.Format("#{0} ", nIndexUnit + 1);
+            XmlNodeList row = m_docBACnet.GetElementsByTagName("row");
+            for (short k = 0; k < arCheckBox.Length; k++)
+            {
+                arCheckBox[k].Visible = bShow;
+                if (!bShow)
+                    continue;
+                // checked when the unit has objects of this option, all selected.
+                bool bFound = false;
+                bool bSelected = true;
+                for (short i = 0; i < row.Count; i++)
+                {
+                    XmlAttribute attribMnemonic = row.Item(i).Attributes["Mnemonic"];
+                    XmlAttribute attribOption = row.Item(i).Attributes["Option"];
+                    if (attribMnemonic == null || attribOption == null || attribOption.Value != arOption[k] || attribMnemonic.Value.IndexOf(sFilter) != 0)
+                        continue;
+                    bFound = true;
+                    bSelected &= (row.Item(i).Attributes["Selected"].Value == "1");
+                }
+                arCheckBox[k].Checked = bFound && bSelected;
+            }
+            m_bCheckChange = bCheckChange;
         }
         #endregion
 

@@ -288,11 +288,11 @@ namespace BacNet_Config
 
             // Read the path of the executable
             m_sDirApp = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase);
-            if (m_sDirApp.IndexOf(@"file:\") == 0)
-                m_sDirApp = m_sDirApp.Remove(0, 6);
+            if (m_sDirApp.IndexOf("file:" + Path.DirectorySeparatorChar) == 0)
+                m_sDirApp = m_sDirApp.Remove(0, 5).TrimStart('\\');
 
             m_sDirProject = m_sDirApp;
-            m_sUnzippedFolder = m_sDirApp + @"\TempBacNetConfig";
+            m_sUnzippedFolder = m_sDirApp + Path.DirectorySeparatorChar + "TempBacNetConfig";
 
             this.listViewObjects.Columns.Add("Select");
             this.listViewObjects.Columns.Add("Object");
@@ -322,7 +322,7 @@ namespace BacNet_Config
         private bool LoadParGen()
         {
             // build the path of the folder to select from
-            string sParFile = m_sDirProject + @"\ParGen.xml";
+            string sParFile = m_sDirProject + Path.DirectorySeparatorChar + "ParGen.xml";
             if (!File.Exists(sParFile))
             {
                 MessageBox.Show("open failure: File ParGen.xml is missing in the applicaton directory!");
@@ -508,7 +508,7 @@ namespace BacNet_Config
         private bool LoadModbusConfig()
         {
             // build the path of the folder to select from
-            string sSiteFile = m_sDirProject + @"\ModbusTCPM_SetAccess.xml";
+            string sSiteFile = m_sDirProject + Path.DirectorySeparatorChar + "ModbusTCPM_SetAccess.xml";
             if (!File.Exists(sSiteFile))
             {
                 MessageBox.Show("open failure: File ModbusTCPM_SetAccess.xml is missing in the applicaton directory!");
@@ -516,10 +516,10 @@ namespace BacNet_Config
             }
 
             // Use WithSel if exist
-            string sBACnetFile = m_sDirProject + @"\ModbusTCPM_BACnet_SetAccess_WithSel.xml";
+            string sBACnetFile = m_sDirProject + Path.DirectorySeparatorChar + "ModbusTCPM_BACnet_SetAccess_WithSel.xml";
             if (!File.Exists(sBACnetFile))
             {
-                sBACnetFile = m_sDirProject + @"\ModbusTCPM_BACnet_SetAccess.xml";
+                sBACnetFile = m_sDirProject + Path.DirectorySeparatorChar + "ModbusTCPM_BACnet_SetAccess.xml";
                 if (!File.Exists(sBACnetFile))
                 {
                     MessageBox.Show("Open failure: File ModbusTCPM_BACnet_SetAccess.xml is missing in the applicaton directory!");

@@ -90,5 +90,32 @@ namespace BacNet_Config.Properties
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
+
+        internal static global::System.Drawing.Bitmap BACnetObjects
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("BACnetObjects", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static global::System.Drawing.Bitmap BACnetObjects_COMPO
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("BACnetObjects_COMPO", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static global::System.Drawing.Bitmap BACnetObjects_RX
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("BACnetObjects_RX", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }

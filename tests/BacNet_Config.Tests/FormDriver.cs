@@ -1,0 +1,88 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using BacNet_Config;
+using Xunit;
+
+// Windows Forms is driven from one thread at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace BacNet_Config.Tests
+{
+    // FormDriver: reaches Form1's controls and handlers as the program joins them.
+    static class FormDriver
+    {
+        const BindingFlags m_flags = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        public static T Get<T>(object form, string sName)
+        {
+            return (T)form.GetType().GetField(sName, m_flags).GetValue(form);
+        }
+
+        public static object Call(object form, string sName, params object[] args)
+        {
+            return form.GetType().GetMethod(sName, m_flags).Invoke(form, args);
+        }
+
+        // Calls the handler that a control's event calls.
+        public static void Click(object form, string sHandler)
+        {
+            Call(form, sHandler, null, EventArgs.Empty);
+        }
+
+        public static void Check(object form, string sCheckBox, bool bChecked)
+        {
+            Get<CheckBox>(form, sCheckBox).Checked = bChecked;
+        }
+
+        // Runs an action that opens modal forms; each one is handed to answer, then closed. Returns what they said.
+        public static List<string> WithDialogs(Action action, Action<Form> answer = null)
+        {
+            List<string> listText = new List<string>();
+            Timer timer = new Timer();
+            timer.Interval = 200;
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form form in new List<Form>(OpenDialogs()))
+                {
+                    FieldInfo field = form.GetType().GetField("msgbox_text", m_flags);
+                    listText.Add(field != null ? (string)field.GetValue(form) : form.Text);
+                    if (answer != null)
+                        answer(form);
+                    if (form.Visible)
+                        form.DialogResult = DialogResult.Cancel;
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return listText;
+        }
+
+        // Chooses a folder in a folder dialog, then presses OK.
+        public static void ChooseFolder(Form dialog, string sPath)
+        {
+            object fbd = dialog.GetType().GetField("owner", m_flags).GetValue(dialog);
+            object tree = fbd.GetType().GetField("folderBrowserTreeView", m_flags).GetValue(fbd);
+            tree.GetType().GetProperty("SelectedPath", m_flags).SetValue(tree, sPath, null);
+            ((Button)fbd.GetType().GetField("okButton", m_flags).GetValue(fbd)).PerformClick();
+        }
+
+        static IEnumerable<Form> OpenDialogs()
+        {
+            foreach (Form form in Application.OpenForms)
+            {
+                if (!(form is Form1) && form.Visible)
+                    yield return form;
+            }
+        }
+    }
+}
