@@ -1504,6 +1504,8 @@ namespace BacNet_Config
             // 
             // listViewObjects
             // 
+            this.listViewObjects.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left)));
             this.listViewObjects.CheckBoxes = true;
             this.listViewObjects.FullRowSelect = true;
             this.listViewObjects.HideSelection = false;

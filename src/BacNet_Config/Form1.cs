@@ -29,10 +29,10 @@ namespace BacNet_Config
                 MessageBox.Show("Save failure: The project path must be different from the application path!");
                 return false;
             }
-            string sFullPathGen = sProjectPath + "\\" + "ParGen.xml";
-            string sFullPathM = sProjectPath + "\\" + "ModbusTCPM_SetAccess.xml";
-            string sFullPathB = sProjectPath + "\\" + "ModbusTCPM_BACnet_SetAccess_WithSel.xml";
-            string sFullPathB_Sel = sProjectPath + "\\" + "ModbusTCPM_BACnet_SetAccess.xml";
+            string sFullPathGen = sProjectPath + Path.DirectorySeparatorChar + "ParGen.xml";
+            string sFullPathM = sProjectPath + Path.DirectorySeparatorChar + "ModbusTCPM_SetAccess.xml";
+            string sFullPathB = sProjectPath + Path.DirectorySeparatorChar + "ModbusTCPM_BACnet_SetAccess_WithSel.xml";
+            string sFullPathB_Sel = sProjectPath + Path.DirectorySeparatorChar + "ModbusTCPM_BACnet_SetAccess.xml";
 
             // Modifies documents values
             XmlNodeList nodes = m_docParGen.GetElementsByTagName("BACnet_IP1");
@@ -576,7 +576,7 @@ namespace BacNet_Config
             if (m_sDirProject == m_sDirApp)
                 m_sProject = "Default";
             else
-                m_sProject = m_sDirProject.Substring(m_sDirProject.LastIndexOf("\\") + 1);
+                m_sProject = m_sDirProject.Substring(m_sDirProject.LastIndexOf(Path.DirectorySeparatorChar) + 1);
             this.Text = string.Format("BACnet Config - {0}", m_sProject);
         }
 
@@ -613,8 +613,8 @@ namespace BacNet_Config
                         m_sProject = "Default";
                     else
                     {
-                        m_sProject = m_sDirProject.Substring(m_sDirProject.LastIndexOf("\\") + 1);
-                        CopyDIrectory(m_sDirApp + "\\bin", m_sDirProject + "\\bin");
+                        m_sProject = m_sDirProject.Substring(m_sDirProject.LastIndexOf(Path.DirectorySeparatorChar) + 1);
+                        CopyDIrectory(m_sDirApp + Path.DirectorySeparatorChar + "bin", m_sDirProject + Path.DirectorySeparatorChar + "bin");
                     }
 
                     this.Text = string.Format("BACnet Config - {0}", m_sProject);
@@ -702,9 +702,9 @@ namespace BacNet_Config
                 if (m_sDirProject == m_sDirApp)
                     m_sProject = "Default";
                 else
-                    m_sProject = m_sDirProject.Substring(m_sDirProject.LastIndexOf("\\") + 1);
+                    m_sProject = m_sDirProject.Substring(m_sDirProject.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                 this.Text = string.Format("BACnet Config - {0}", m_sProject);
-                CopyDIrectory(m_sDirApp + "\\bin", m_sDirProject + "\\bin");
+                CopyDIrectory(m_sDirApp + Path.DirectorySeparatorChar + "bin", m_sDirProject + Path.DirectorySeparatorChar + "bin");
             }
         }
 
@@ -733,7 +733,7 @@ namespace BacNet_Config
             FileInfo[] files = dir.GetFiles();
             foreach (FileInfo file in files)
             {
-                string temppath = Path.Combine(m_sDirProject + "\\bin", file.Name);
+                string temppath = Path.Combine(m_sDirProject + Path.DirectorySeparatorChar + "bin", file.Name);
                 file.CopyTo(temppath, true);
             }
          }
@@ -752,7 +752,7 @@ namespace BacNet_Config
         // ***********************
         private void removeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            menuStrip1.Items.Find("addToolStripMenuItem", true)[0].Enabled = true;
+            addToolStripMenuItem.Enabled = true;
             toolStrip1.Items.Find("toolStripButtonAdd", true)[0].Enabled = true;
             if (m_nQUnits <= 1)
                 return;

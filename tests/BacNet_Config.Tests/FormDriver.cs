@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using BacNet_Config;
@@ -50,7 +51,7 @@ namespace BacNet_Config.Tests
                     listText.Add(field != null ? (string)field.GetValue(form) : form.Text);
                     if (answer != null)
                         answer(form);
-                    if (form.Visible)
+                    if (form.Visible && form.DialogResult == DialogResult.None)
                         form.DialogResult = DialogResult.Cancel;
                 }
             };
@@ -67,13 +68,30 @@ namespace BacNet_Config.Tests
             return listText;
         }
 
-        // Chooses a folder in a folder dialog, then presses OK.
+        // Chooses a folder in Mono's folder dialog, then presses OK; other dialogs are left to close.
         public static void ChooseFolder(Form dialog, string sPath)
         {
-            object fbd = dialog.GetType().GetField("owner", m_flags).GetValue(dialog);
-            object tree = fbd.GetType().GetField("folderBrowserTreeView", m_flags).GetValue(fbd);
-            tree.GetType().GetProperty("SelectedPath", m_flags).SetValue(tree, sPath, null);
-            ((Button)fbd.GetType().GetField("okButton", m_flags).GetValue(fbd)).PerformClick();
+            FieldInfo fieldOwner = dialog.GetType().GetField("owner", m_flags);
+            FolderBrowserDialog fbd = fieldOwner == null ? null : fieldOwner.GetValue(dialog) as FolderBrowserDialog;
+            if (fbd == null)
+                return;
+            typeof(FolderBrowserDialog).GetField("selectedPath", m_flags).SetValue(fbd, sPath);
+            ((Button)typeof(FolderBrowserDialog).GetField("okButton", m_flags).GetValue(fbd)).PerformClick();
+        }
+
+        // Project > Save As into a new temporary folder, as a user would; returns the folder.
+        public static string SaveAs(object form)
+        {
+            string sDir = NewFolder();
+            WithDialogs(() => Click(form, "saveAsToolStripMenuItem_Click"), dialog => ChooseFolder(dialog, sDir));
+            return sDir;
+        }
+
+        public static string NewFolder()
+        {
+            string sDir = Path.Combine(Path.GetTempPath(), "BacNetConfig-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(sDir);
+            return sDir;
         }
 
         static IEnumerable<Form> OpenDialogs()
