@@ -336,12 +336,14 @@ namespace BacNet_Config
             this.toolStripMenuItemImport.Name = "toolStripMenuItemImport";
             this.toolStripMenuItemImport.Size = new System.Drawing.Size(180, 22);
             this.toolStripMenuItemImport.Text = "&Import...";
+            this.toolStripMenuItemImport.Click += new System.EventHandler(this.toolStripMenuItemImport_Click);
             // 
             // exportToolStripMenuItemExport
             // 
             this.exportToolStripMenuItemExport.Name = "exportToolStripMenuItemExport";
             this.exportToolStripMenuItemExport.Size = new System.Drawing.Size(180, 22);
             this.exportToolStripMenuItemExport.Text = "&Export...";
+            this.exportToolStripMenuItemExport.Click += new System.EventHandler(this.exportToolStripMenuItemExport_Click);
             // 
             // unitToolStripMenuItem
             // 
@@ -2458,6 +2460,7 @@ namespace BacNet_Config
             // 
             // timerCheckUnzippedFiles
             // 
+            this.timerCheckUnzippedFiles.Tick += new System.EventHandler(this.timerCheckUnzippedFiles_Tick);
             // 
             // Form1
             // 

@@ -581,6 +581,57 @@ namespace BacNet_Config
         }
 
         // *********************
+        private void exportToolStripMenuItemExport_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+            saveFileDialog1.Filter = "Zip files (*.zip)|*.zip";
+            saveFileDialog1.FileName = m_sProject + ".zip";
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK
+                && !string.IsNullOrWhiteSpace(saveFileDialog1.FileName))
+            {
+                if (File.Exists(saveFileDialog1.FileName))
+                    File.Delete(saveFileDialog1.FileName);
+                using (ZipArchive zip = ZipFile.Open(saveFileDialog1.FileName, ZipArchiveMode.Create))
+                {
+                    foreach (string sFile in new string[] { "ParGen.xml", "ModbusTCPM_SetAccess.xml", "ModbusTCPM_BACnet_SetAccess_WithSel.xml", "ModbusTCPM_BACnet_SetAccess.xml" })
+                    {
+                        if (File.Exists(Path.Combine(m_sDirProject, sFile)))
+                            zip.CreateEntryFromFile(Path.Combine(m_sDirProject, sFile), sFile);
+                    }
+                }
+            }
+        }
+
+        // *********************
+        private void toolStripMenuItemImport_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog openFileDialog1 = new OpenFileDialog();
+            openFileDialog1.Filter = "Zip files (*.zip)|*.zip";
+            if (openFileDialog1.ShowDialog() == DialogResult.OK
+                && File.Exists(openFileDialog1.FileName))
+            {
+                m_sProjectNameZip = Path.GetFileNameWithoutExtension(openFileDialog1.FileName);
+                if (Directory.Exists(m_sUnzippedFolder))
+                    Directory.Delete(m_sUnzippedFolder, true);
+                ZipFile.ExtractToDirectory(openFileDialog1.FileName, m_sUnzippedFolder);
+                timerCheckUnzippedFiles.Start();
+            }
+        }
+
+        // *********************
+        private void timerCheckUnzippedFiles_Tick(object sender, EventArgs e)
+        {
+            if (!File.Exists(Path.Combine(m_sUnzippedFolder, "ParGen.xml"))
+                || !File.Exists(Path.Combine(m_sUnzippedFolder, "ModbusTCPM_SetAccess.xml")))
+                return;
+
+            timerCheckUnzippedFiles.Stop();
+            m_sDirProject = m_sUnzippedFolder;
+            LoadConfiguration();
+            this.Text = string.Format("BACnet Config - {0}", m_sProjectNameZip);
+        }
+
+        // *********************
         private void saveToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (!CheckValues())

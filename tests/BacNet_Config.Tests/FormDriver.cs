@@ -79,6 +79,17 @@ namespace BacNet_Config.Tests
             ((Button)typeof(FolderBrowserDialog).GetField("okButton", m_flags).GetValue(fbd)).PerformClick();
         }
 
+        // Types a file's path in Mono's file dialog, then presses its Open or Save button.
+        public static void ChooseFile(Form dialog, string sPath)
+        {
+            FieldInfo fieldOwner = dialog.GetType().GetField("owner", m_flags);
+            FileDialog fd = fieldOwner == null ? null : fieldOwner.GetValue(dialog) as FileDialog;
+            if (fd == null)
+                return;
+            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", m_flags).GetValue(fd)).Text = sPath;
+            ((Button)typeof(FileDialog).GetField("openSaveButton", m_flags).GetValue(fd)).PerformClick();
+        }
+
         // Project > Save As into a new temporary folder, as a user would; returns the folder.
         public static string SaveAs(object form)
         {
