@@ -90,6 +90,15 @@ namespace BacNet_Config.Tests
             ((Button)typeof(FileDialog).GetField("openSaveButton", m_flags).GetValue(fd)).PerformClick();
         }
 
+        // Puts the stand-ins of stubs/bin first on PATH, as the README's start command does.
+        public static void UseStubPrograms()
+        {
+            string sBin = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs", "bin"));
+            string sPath = Environment.GetEnvironmentVariable("PATH");
+            if (!sPath.StartsWith(sBin))
+                Environment.SetEnvironmentVariable("PATH", sBin + Path.PathSeparator + sPath);
+        }
+
         // Project > Save As into a new temporary folder, as a user would; returns the folder.
         public static string SaveAs(object form)
         {
