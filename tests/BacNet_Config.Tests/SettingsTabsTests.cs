@@ -105,6 +105,9 @@ namespace BacNet_Config.Tests
 
                 Click(form, "labelFireWall_Click");
                 Assert.Contains("control.exe /name Microsoft.WindowsFirewall", Log("control.exe"));
+
+                Click(form, "labelLaunchCompositor_Click");
+                Assert.Contains("Compositor_BACnet_ModbusTCP_Master.exe", Log("Compositor"));
             }
         }
 
