@@ -755,7 +755,8 @@ namespace BacNet_Config
                 else
                     m_sProject = m_sDirProject.Substring(m_sDirProject.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                 this.Text = string.Format("BACnet Config - {0}", m_sProject);
-                CopyDIrectory(m_sDirApp + Path.DirectorySeparatorChar + "bin", m_sDirProject + Path.DirectorySeparatorChar + "bin");
+                if (m_sDirProject != m_sDirApp)
+                    CopyDIrectory(m_sDirApp + Path.DirectorySeparatorChar + "bin", m_sDirProject + Path.DirectorySeparatorChar + "bin");
             }
         }
 

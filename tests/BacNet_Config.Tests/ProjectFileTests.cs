@@ -87,6 +87,11 @@ namespace BacNet_Config.Tests
                 Assert.Equal(new[] { "Devices with same IP addresses!\r\nPlease change duplicated addresses." }, listText);
                 Get<TextBox>(form, "textBoxIP_PC_4").Text = "10";
 
+                // Save As into the application folder: after the folder dialog, only the refusal, and nothing thrown.
+                string sDirApp = Get<string>(form, "m_sDirApp");
+                listText = WithDialogs(() => Click(form, "saveAsToolStripMenuItem_Click"), dialog => ChooseFolder(dialog, sDirApp));
+                Assert.Equal(new[] { "Save failure: The project path must be different from the application path!" }, listText.Skip(1));
+
                 // a unit given another unit's former address.
                 Click(form, "addToolStripMenuItem_Click");
                 string sDir = SaveAs(form);
