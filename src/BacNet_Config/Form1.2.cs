@@ -123,14 +123,18 @@ namespace BacNet_Config
                 nIdx1 = strResult.IndexOf("Default Gateway", nIdx1);
                 if (nIdx1 < 0)
                     break;
+                nIdx3 = strResult.IndexOf(':', nIdx1) + 1;
                 nIdx1 = strResult.IndexOf("\r\n", nIdx1);
                 if (nIdx1 < 0)
                     break;
+                string sGW = strResult.Substring(nIdx3, Math.Max(0, nIdx1 - nIdx3)).Trim();
+                if (sGW.Length > 0 && sGW.IndexOf(':') < 0)
+                    nIdx1 = nIdx3 - 4; // IPv4 gateway on the label line; else on the next line, after an IPv6 one.
                 nIdx1 += 4;
                 nIdx2 = strResult.IndexOf("\r\n", nIdx1);
                 if (nIdx2 < 0)
                     continue;
-                string sGW = strResult.Substring(nIdx1, nIdx2 - nIdx1).Trim();
+                sGW = strResult.Substring(nIdx1, nIdx2 - nIdx1).Trim();
                 if (sGW.Length > 15)
                     sGW = "none"; // No gateway !!
                 nIdx1 = nIdx2;
@@ -204,7 +208,14 @@ namespace BacNet_Config
                 lvItem.SubItems[0].Text, m_sAddressPC, m_sMaskPC, m_sGatewayPC);
             cmd.StartInfo.CreateNoWindow = true;
             cmd.StartInfo.RedirectStandardOutput = false;
-            cmd.Start();
+            try
+            {
+                cmd.Start();
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                return; // elevation declined.
+            }
 
             cmd.WaitForExit();
         }
@@ -222,11 +233,19 @@ namespace BacNet_Config
             cmd.StartInfo.Verb = "runas";
             cmd.StartInfo.UseShellExecute = true; // if elevated
             cmd.StartInfo.FileName = "netsh.exe";
-            cmd.StartInfo.Arguments = string.Format("int ip set address \"{0}\" {1} {2} {3} {4} 1",
-                m_sPrevAdapter, m_sPrevDHCP == "Yes" ? "dhcp" : "static", m_sPrevAddressIP, m_sPrevMask, m_sPrevGateway );
+            cmd.StartInfo.Arguments = m_sPrevDHCP == "Yes" ? string.Format("int ip set address \"{0}\" dhcp", m_sPrevAdapter) :
+                string.Format("int ip set address \"{0}\" static {1} {2} {3} 1", m_sPrevAdapter, m_sPrevAddressIP, m_sPrevMask, m_sPrevGateway);
             cmd.StartInfo.CreateNoWindow = true;
             cmd.StartInfo.RedirectStandardOutput = false;
-            cmd.Start();
+            try
+            {
+                cmd.Start();
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                buttonPrevPC.Visible = true; // elevation declined: nothing restored.
+                return;
+            }
 
             cmd.WaitForExit();
 
@@ -423,6 +442,12 @@ namespace BacNet_Config
 
         private void button1_Click(object sender, EventArgs e)
         {
+            if (m_modbus != null)
+            {
+                m_modbus.m_modbusEventHandler.RaiseComExceptionEvent -= new EventHandler<ComExceptionEventArgs>(modbus_ComExceptionEvent);
+                m_modbus.m_modbusEventHandler.RaiseComWriteDoneEvent -= new EventHandler<ComWriteDoneEventArgs>(modbus_ComWriteDoneEvent);
+                m_modbus.EndCom();
+            }
             m_modbus = Modbus.CreateModbus(Modbus.ModbusType.Client); // create modbus object only if user select tcpip type 
             if (m_modbus == null)
                 return; // see outputwindow

@@ -36,69 +36,69 @@ namespace BacNet_Config
 
             // Modifies documents values
             XmlNodeList nodes = m_docParGen.GetElementsByTagName("BACnet_IP1");
-            if (nodes == null)
+            if (nodes == null || nodes.Count == 0)
                 return false;
-            nodes.Item(0).ChildNodes.Item(0).Value = textBoxIP1.Text;
+            nodes.Item(0).InnerText = textBoxIP1.Text;
             nodes = m_docParGen.GetElementsByTagName("BACnet_IP2");
-            if (nodes == null)
+            if (nodes == null || nodes.Count == 0)
                 return false;
-            nodes.Item(0).ChildNodes.Item(0).Value = textBoxIP2.Text;
+            nodes.Item(0).InnerText = textBoxIP2.Text;
             nodes = m_docParGen.GetElementsByTagName("BACnet_IP3");
-            if (nodes == null)
+            if (nodes == null || nodes.Count == 0)
                 return false;
-            nodes.Item(0).ChildNodes.Item(0).Value = textBoxIP3.Text;
+            nodes.Item(0).InnerText = textBoxIP3.Text;
             nodes = m_docParGen.GetElementsByTagName("BACnet_IP4");
-            if (nodes == null)
+            if (nodes == null || nodes.Count == 0)
                 return false;
-            nodes.Item(0).ChildNodes.Item(0).Value = textBoxIP4.Text;
+            nodes.Item(0).InnerText = textBoxIP4.Text;
             nodes = m_docParGen.GetElementsByTagName("BACnet_SM1");
-            if (nodes == null)
+            if (nodes == null || nodes.Count == 0)
                 return false;
-            nodes.Item(0).ChildNodes.Item(0).Value = textBoxMask1.Text;
+            nodes.Item(0).InnerText = textBoxMask1.Text;
             nodes = m_docParGen.GetElementsByTagName("BACnet_SM2");
-            if (nodes == null)
+            if (nodes == null || nodes.Count == 0)
                 return false;
-            nodes.Item(0).ChildNodes.Item(0).Value = textBoxMask2.Text;
+            nodes.Item(0).InnerText = textBoxMask2.Text;
             nodes = m_docParGen.GetElementsByTagName("BACnet_SM3");
-            if (nodes == null)
+            if (nodes == null || nodes.Count == 0)
                 return false;
-            nodes.Item(0).ChildNodes.Item(0).Value = textBoxMask3.Text;
+            nodes.Item(0).InnerText = textBoxMask3.Text;
             nodes = m_docParGen.GetElementsByTagName("BACnet_SM4");
-            if (nodes == null)
+            if (nodes == null || nodes.Count == 0)
                 return false;
-            nodes.Item(0).ChildNodes.Item(0).Value = textBoxMask4.Text;
+            nodes.Item(0).InnerText = textBoxMask4.Text;
             nodes = m_docParGen.GetElementsByTagName("BACnet_EN_GAT");
-            if (nodes == null)
+            if (nodes == null || nodes.Count == 0)
                 return false;
-            nodes.Item(0).ChildNodes.Item(0).Value = checkBoxGW.Checked ? "1" : "0";
+            nodes.Item(0).InnerText = checkBoxGW.Checked ? "1" : "0";
             nodes = m_docParGen.GetElementsByTagName("BACnet_GAT1");
-            if (nodes == null)
+            if (nodes == null || nodes.Count == 0)
                 return false;
-            nodes.Item(0).ChildNodes.Item(0).Value = textBoxGW1.Text;
+            nodes.Item(0).InnerText = textBoxGW1.Text;
             nodes = m_docParGen.GetElementsByTagName("BACnet_GAT2");
-            if (nodes == null)
+            if (nodes == null || nodes.Count == 0)
                 return false;
-            nodes.Item(0).ChildNodes.Item(0).Value = textBoxGW2.Text;
+            nodes.Item(0).InnerText = textBoxGW2.Text;
             nodes = m_docParGen.GetElementsByTagName("BACnet_GAT3");
-            if (nodes == null)
+            if (nodes == null || nodes.Count == 0)
                 return false;
-            nodes.Item(0).ChildNodes.Item(0).Value = textBoxGW3.Text;
+            nodes.Item(0).InnerText = textBoxGW3.Text;
             nodes = m_docParGen.GetElementsByTagName("BACnet_GAT4");
-            if (nodes == null)
+            if (nodes == null || nodes.Count == 0)
                 return false;
-            nodes.Item(0).ChildNodes.Item(0).Value = textBoxGW4.Text;
+            nodes.Item(0).InnerText = textBoxGW4.Text;
             nodes = m_docParGen.GetElementsByTagName("BACnet_PORT");
-            if (nodes == null)
+            if (nodes == null || nodes.Count == 0)
                 return false;
-            nodes.Item(0).ChildNodes.Item(0).Value = textBoxPort.Text;
+            nodes.Item(0).InnerText = textBoxPort.Text;
             nodes = m_docParGen.GetElementsByTagName("BACnet_NAME_STA");
-            if (nodes == null)
+            if (nodes == null || nodes.Count == 0)
                 return false;
-            nodes.Item(0).ChildNodes.Item(0).Value = textBoxName.Text;
+            nodes.Item(0).InnerText = textBoxName.Text;
             nodes = m_docParGen.GetElementsByTagName("BACnet_DEV_IDE");
-            if (nodes == null)
+            if (nodes == null || nodes.Count == 0)
                 return false;
-            nodes.Item(0).ChildNodes.Item(0).Value = textBoxID.Text;
+            nodes.Item(0).InnerText = textBoxID.Text;
             nodes = m_docParGen.GetElementsByTagName("Modbus_TCP_Master_IP1");
             if (nodes == null || nodes.Count == 0)
             {
@@ -109,7 +109,7 @@ namespace BacNet_Config
             }
             else
             {
-                nodes.Item(0).ChildNodes.Item(0).Value = textBoxModbusIP1.Text;
+                nodes.Item(0).InnerText = textBoxModbusIP1.Text;
             }
             nodes = m_docParGen.GetElementsByTagName("Modbus_TCP_Master_IP2");
             if (nodes == null || nodes.Count == 0)
@@ -121,7 +121,7 @@ namespace BacNet_Config
             }
             else
             {
-                nodes.Item(0).ChildNodes.Item(0).Value = textBoxModbusIP2.Text;
+                nodes.Item(0).InnerText = textBoxModbusIP2.Text;
             }
             nodes = m_docParGen.GetElementsByTagName("Modbus_TCP_Master_IP3");
             if (nodes == null || nodes.Count == 0)
@@ -133,7 +133,7 @@ namespace BacNet_Config
             }
             else
             {
-                nodes.Item(0).ChildNodes.Item(0).Value = textBoxModbusIP3.Text;
+                nodes.Item(0).InnerText = textBoxModbusIP3.Text;
             }
             nodes = m_docParGen.GetElementsByTagName("Modbus_TCP_Master_IP4");
             if (nodes == null || nodes.Count == 0)
@@ -145,7 +145,7 @@ namespace BacNet_Config
             }
             else
             {
-                nodes.Item(0).ChildNodes.Item(0).Value = textBoxModbusIP4.Text;
+                nodes.Item(0).InnerText = textBoxModbusIP4.Text;
             }
             nodes = m_docParGen.GetElementsByTagName("Modbus_TCP_Master_SM1");
             if (nodes == null || nodes.Count == 0)
@@ -157,7 +157,7 @@ namespace BacNet_Config
             }
             else
             {
-                nodes.Item(0).ChildNodes.Item(0).Value = textBoxMask1.Text;
+                nodes.Item(0).InnerText = textBoxMask1.Text;
             }
             nodes = m_docParGen.GetElementsByTagName("Modbus_TCP_Master_SM2");
             if (nodes == null || nodes.Count == 0)
@@ -169,7 +169,7 @@ namespace BacNet_Config
             }
             else
             {
-                nodes.Item(0).ChildNodes.Item(0).Value = textBoxMask2.Text;
+                nodes.Item(0).InnerText = textBoxMask2.Text;
             }
             nodes = m_docParGen.GetElementsByTagName("Modbus_TCP_Master_SM3");
             if (nodes == null || nodes.Count == 0)
@@ -181,7 +181,7 @@ namespace BacNet_Config
             }
             else
             {
-                nodes.Item(0).ChildNodes.Item(0).Value = textBoxMask3.Text;
+                nodes.Item(0).InnerText = textBoxMask3.Text;
             }
             nodes = m_docParGen.GetElementsByTagName("Modbus_TCP_Master_SM4");
             if (nodes == null || nodes.Count == 0)
@@ -193,7 +193,7 @@ namespace BacNet_Config
             }
             else
             {
-                nodes.Item(0).ChildNodes.Item(0).Value = textBoxMask4.Text;
+                nodes.Item(0).InnerText = textBoxMask4.Text;
             }
             nodes = m_docParGen.GetElementsByTagName("Modbus_TCP_Master_GAT1");
             if (nodes == null || nodes.Count == 0)
@@ -205,7 +205,7 @@ namespace BacNet_Config
             }
             else
             {
-                nodes.Item(0).ChildNodes.Item(0).Value = textBoxGW1.Text;
+                nodes.Item(0).InnerText = textBoxGW1.Text;
             }
             nodes = m_docParGen.GetElementsByTagName("Modbus_TCP_Master_GAT2");
             if (nodes == null || nodes.Count == 0)
@@ -217,7 +217,7 @@ namespace BacNet_Config
             }
             else
             {
-                nodes.Item(0).ChildNodes.Item(0).Value = textBoxGW2.Text;
+                nodes.Item(0).InnerText = textBoxGW2.Text;
             }
             nodes = m_docParGen.GetElementsByTagName("Modbus_TCP_Master_GAT3");
             if (nodes == null || nodes.Count == 0)
@@ -229,7 +229,7 @@ namespace BacNet_Config
             }
             else
             {
-                nodes.Item(0).ChildNodes.Item(0).Value = textBoxGW3.Text;
+                nodes.Item(0).InnerText = textBoxGW3.Text;
             }
             nodes = m_docParGen.GetElementsByTagName("Modbus_TCP_Master_GAT4");
             if (nodes == null || nodes.Count == 0)
@@ -241,7 +241,7 @@ namespace BacNet_Config
             }
             else
             {
-                nodes.Item(0).ChildNodes.Item(0).Value = textBoxGW4.Text;
+                nodes.Item(0).InnerText = textBoxGW4.Text;
             }
             nodes = m_docParGen.GetElementsByTagName("Modbus_TCP_Master_EN_GAT");
             if (nodes == null || nodes.Count == 0)
@@ -253,7 +253,7 @@ namespace BacNet_Config
             }
             else
             {
-                nodes.Item(0).ChildNodes.Item(0).Value = checkBoxGW.Checked ? "1" : "0";
+                nodes.Item(0).InnerText = checkBoxGW.Checked ? "1" : "0";
             }
             nodes = m_docParGen.GetElementsByTagName("Commissioning_PC_IP4");
             if (nodes == null || nodes.Count == 0)
@@ -265,7 +265,7 @@ namespace BacNet_Config
             }
             else
             {
-                nodes.Item(0).ChildNodes.Item(0).Value = textBoxIP_PC_4.Text;
+                nodes.Item(0).InnerText = textBoxIP_PC_4.Text;
             }
             nodes = m_docParGen.GetElementsByTagName("HVACType");
             if (nodes == null || nodes.Count == 0)
@@ -378,6 +378,8 @@ namespace BacNet_Config
                 }
                 for (short k = (short)m_mapUnitToIP_Org.Count; k < m_mapUnitToIP.Count; k++)
                 {
+                    if (!mapUnitToMU.ContainsKey(k + 1))
+                        continue; // no rows of unit #1 to clone in this section.
                     ArrayList arUnit = mapUnitToMU[k + 1];
                     for (short i = 0; i < (short)(arUnit.Count); i++)
                     {
@@ -658,7 +660,11 @@ namespace BacNet_Config
                         return;
                     }
 
-                    SaveDoc(m_sDirProject);
+                    if (!SaveDoc(m_sDirProject))
+                    {
+                        m_sDirProject = sProjectPath_Old;
+                        return;
+                    }
 
                     if (m_sDirProject == m_sDirApp)
                         m_sProject = "Default";
@@ -749,7 +755,11 @@ namespace BacNet_Config
                     return;
                 }
 
-                SaveDoc(m_sDirProject);
+                if (!SaveDoc(m_sDirProject))
+                {
+                    m_sDirProject = sProjectPath_Old;
+                    return;
+                }
                 if (m_sDirProject == m_sDirApp)
                     m_sProject = "Default";
                 else

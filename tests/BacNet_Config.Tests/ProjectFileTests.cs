@@ -69,10 +69,52 @@ namespace BacNet_Config.Tests
                 Assert.Equal(30, listViewObjects.Items.Count);
                 Assert.False(listViewObjects.Items.Cast<ListViewItem>().Single(lvi => lvi.SubItems[1].Text == "#1 AV R T3").Checked);
 
+                // a blank name is saved, opened and saved over.
+                Get<TextBox>(form, "textBoxName").Text = "";
+                Get<TextBox>(form, "textBoxModbusIP1").Text = "";
+                Click(form, "saveToolStripMenuItem_Click");
+                WithDialogs(() => Click(form, "openToolStripMenuItem_Click"), dialog => ChooseFolder(dialog, sDir));
+                Assert.Equal("", Get<TextBox>(form, "textBoxName").Text);
+                Get<TextBox>(form, "textBoxName").Text = "Plant C";
+                Click(form, "saveToolStripMenuItem_Click");
+                Assert.Contains("<BACnet_NAME_STA>Plant C</BACnet_NAME_STA>", File.ReadAllText(Path.Combine(sDir, "ParGen.xml")));
+
                 // a folder without the project's files.
                 string sEmpty = NewFolder();
                 List<string> listText = WithDialogs(() => Click(form, "openToolStripMenuItem_Click"), dialog => ChooseFolder(dialog, sEmpty));
                 Assert.Contains("open failure: File ParGen.xml is missing in the applicaton directory!", listText);
+            }
+        }
+
+        [Fact]
+        public void OpensAndSavesHandEditedProjects()
+        {
+            using (Form1 form = new Form1())
+            {
+                form.Show();
+                string sDir = SaveAs(form);
+
+                // no Modbus_Write rows of unit #1 to clone for an added unit.
+                XmlDocument doc = new XmlDocument();
+                doc.Load(Path.Combine(sDir, "ModbusTCPM_SetAccess.xml"));
+                doc.GetElementsByTagName("Modbus_Write")[0].RemoveAll();
+                doc.Save(Path.Combine(sDir, "ModbusTCPM_SetAccess.xml"));
+                WithDialogs(() => Click(form, "openToolStripMenuItem_Click"), dialog => ChooseFolder(dialog, sDir));
+                Click(form, "addToolStripMenuItem_Click");
+                Click(form, "saveToolStripMenuItem_Click");
+                Assert.Equal(new[] { "127.0.0.1", "127.0.0.1", "127.0.0.2", "127.0.0.2" }, Rows(Path.Combine(sDir, "ModbusTCPM_SetAccess.xml")).Select(row => Value(row, "IP_Address")));
+                Assert.Contains(Rows(Path.Combine(sDir, "ModbusTCPM_BACnet_SetAccess.xml")), row => Value(row, "Mnemonic") == "#2 AV W Setpoint");
+
+                // a ParGen.xml without a parameter opens, and is not saved.
+                doc.Load(Path.Combine(sDir, "ParGen.xml"));
+                doc.DocumentElement.RemoveChild(doc.GetElementsByTagName("BACnet_DEV_IDE")[0]);
+                doc.Save(Path.Combine(sDir, "ParGen.xml"));
+                string sParGen = File.ReadAllText(Path.Combine(sDir, "ParGen.xml"));
+                WithDialogs(() => Click(form, "openToolStripMenuItem_Click"), dialog => ChooseFolder(dialog, sDir));
+                Assert.Equal("BACnet Config - " + Path.GetFileName(sDir), form.Text);
+                Get<TextBox>(form, "textBoxName").Text = "Plant D";
+                Click(form, "saveToolStripMenuItem_Click");
+                Assert.Equal(sParGen, File.ReadAllText(Path.Combine(sDir, "ParGen.xml")));
             }
         }
 

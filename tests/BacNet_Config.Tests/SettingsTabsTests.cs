@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Threading;
@@ -58,6 +59,8 @@ namespace BacNet_Config.Tests
                 UnicastIPAddressInformation address = adapter.GetIPProperties().UnicastAddresses.First(a => a.Address.AddressFamily == AddressFamily.InterNetwork);
                 Assert.Equal(address.Address.ToString(), lvi.SubItems[1].Text);
                 Assert.Equal(address.IPv4Mask.ToString(), lvi.SubItems[2].Text);
+                IPAddress gateway = adapter.GetIPProperties().GatewayAddresses.Select(g => g.Address).FirstOrDefault(a => a.AddressFamily == AddressFamily.InterNetwork);
+                Assert.Equal(gateway == null ? "none" : gateway.ToString(), lvi.SubItems[3].Text);
 
                 Assert.False(Get<Button>(form, "buttonSelectAdapter").Enabled);
                 lvi.Selected = true;
@@ -68,13 +71,28 @@ namespace BacNet_Config.Tests
                 Assert.True(Get<Button>(form, "buttonPrevPC").Visible);
 
                 Click(form, "buttonPrevPC_Click");
-                string sRestore = string.Format("netsh.exe int ip set address {0} {1} {2} {3} {4} 1", lvi.Text, lvi.SubItems[4].Text == "Yes" ? "dhcp" : "static",
-                    lvi.SubItems[1].Text, lvi.SubItems[2].Text, lvi.SubItems[3].Text);
+                string sRestore = string.Format("netsh.exe int ip set address {0} {1}\n", lvi.Text, lvi.SubItems[4].Text == "Yes" ? "dhcp" :
+                    string.Format("static {0} {1} {2} 1", lvi.SubItems[1].Text, lvi.SubItems[2].Text, lvi.SubItems[3].Text));
                 Assert.Contains(sRestore, Log(sRestore));
                 Assert.False(Get<Button>(form, "buttonPrevPC").Visible);
 
                 Click(form, "labelNetworkConnections_Click");
                 Assert.Contains("ncpa.cpl", Log("ncpa.cpl"));
+            }
+
+            // an adapter that DHCP configured gets DHCP back, without address arguments.
+            using (Form1 form = new Form1())
+            {
+                form.Show();
+                Get<TabControl>(form, "tabControl").SelectedIndex = 2;
+                Click(form, "buttonFindAdapter_Click");
+                ListViewItem lvi = Get<ListView>(form, "listViewEthernetAdapterPC").Items[0];
+                lvi.SubItems[4].Text = "Yes";
+                lvi.Selected = true;
+                Click(form, "buttonSelectAdapter_Click");
+                Click(form, "buttonPrevPC_Click");
+                string sRestore = string.Format("netsh.exe int ip set address {0} dhcp\n", lvi.Text);
+                Assert.Contains(sRestore, Log(sRestore));
             }
         }
 

@@ -326,6 +326,7 @@ namespace BacNet_Config
                     p.Start();
                     string strOutput = p.StandardOutput.ReadToEnd();
                     p.WaitForExit();
+                    p.Dispose();
                     textBoxTestComResult.Text += strOutput;
                 }
             }

@@ -336,104 +336,104 @@ namespace BacNet_Config
 
             // Fill fields from ParGen
             xnList = m_docParGen.GetElementsByTagName("BACnet_IP1");
-            if (xnList == null)
+            if (xnList == null || xnList.Count == 0)
                 return false;
-            textBoxIP1.Text = xnList.Item(0).ChildNodes.Item(0).Value;
+            textBoxIP1.Text = xnList.Item(0).InnerText;
 
             xnList = m_docParGen.GetElementsByTagName("BACnet_IP2");
-            if (xnList == null)
+            if (xnList == null || xnList.Count == 0)
                 return false;
-            textBoxIP2.Text = xnList.Item(0).ChildNodes.Item(0).Value;
+            textBoxIP2.Text = xnList.Item(0).InnerText;
 
             xnList = m_docParGen.GetElementsByTagName("BACnet_IP3");
-            if (xnList == null)
+            if (xnList == null || xnList.Count == 0)
                 return false;
-            textBoxIP3.Text = xnList.Item(0).ChildNodes.Item(0).Value;
+            textBoxIP3.Text = xnList.Item(0).InnerText;
 
             xnList = m_docParGen.GetElementsByTagName("BACnet_IP4");
-            if (xnList == null)
+            if (xnList == null || xnList.Count == 0)
                 return false;
-            textBoxIP4.Text = xnList.Item(0).ChildNodes.Item(0).Value;
+            textBoxIP4.Text = xnList.Item(0).InnerText;
 
             xnList = m_docParGen.GetElementsByTagName("BACnet_SM1");
-            if (xnList == null)
+            if (xnList == null || xnList.Count == 0)
                 return false;
-            textBoxMask1.Text = xnList.Item(0).ChildNodes.Item(0).Value;
+            textBoxMask1.Text = xnList.Item(0).InnerText;
 
             xnList = m_docParGen.GetElementsByTagName("BACnet_SM2");
-            if (xnList == null)
+            if (xnList == null || xnList.Count == 0)
                 return false;
-            textBoxMask2.Text = xnList.Item(0).ChildNodes.Item(0).Value;
+            textBoxMask2.Text = xnList.Item(0).InnerText;
 
             xnList = m_docParGen.GetElementsByTagName("BACnet_SM3");
-            if (xnList == null)
+            if (xnList == null || xnList.Count == 0)
                 return false;
-            textBoxMask3.Text = xnList.Item(0).ChildNodes.Item(0).Value;
+            textBoxMask3.Text = xnList.Item(0).InnerText;
 
             xnList = m_docParGen.GetElementsByTagName("BACnet_SM4");
-            if (xnList == null)
+            if (xnList == null || xnList.Count == 0)
                 return false;
-            textBoxMask4.Text = xnList.Item(0).ChildNodes.Item(0).Value;
+            textBoxMask4.Text = xnList.Item(0).InnerText;
 
             xnList = m_docParGen.GetElementsByTagName("BACnet_EN_GAT");
-            if (xnList == null)
+            if (xnList == null || xnList.Count == 0)
                 return false;
-            checkBoxGW.Checked = (xnList.Item(0).ChildNodes.Item(0).Value == "0") ? false : true;
+            checkBoxGW.Checked = (xnList.Item(0).InnerText == "0") ? false : true;
 
             xnList = m_docParGen.GetElementsByTagName("BACnet_GAT1");
-            if (xnList == null)
+            if (xnList == null || xnList.Count == 0)
                 return false;
-            textBoxGW1.Text = xnList.Item(0).ChildNodes.Item(0).Value;
+            textBoxGW1.Text = xnList.Item(0).InnerText;
 
             xnList = m_docParGen.GetElementsByTagName("BACnet_GAT2");
-            if (xnList == null)
+            if (xnList == null || xnList.Count == 0)
                 return false;
-            textBoxGW2.Text = xnList.Item(0).ChildNodes.Item(0).Value;
+            textBoxGW2.Text = xnList.Item(0).InnerText;
 
             xnList = m_docParGen.GetElementsByTagName("BACnet_GAT3");
-            if (xnList == null)
+            if (xnList == null || xnList.Count == 0)
                 return false;
-            textBoxGW3.Text = xnList.Item(0).ChildNodes.Item(0).Value;
+            textBoxGW3.Text = xnList.Item(0).InnerText;
 
             xnList = m_docParGen.GetElementsByTagName("BACnet_GAT4");
-            if (xnList == null)
+            if (xnList == null || xnList.Count == 0)
                 return false;
-            textBoxGW4.Text = xnList.Item(0).ChildNodes.Item(0).Value;
+            textBoxGW4.Text = xnList.Item(0).InnerText;
 
             xnList = m_docParGen.GetElementsByTagName("BACnet_PORT");
-            if (xnList == null)
+            if (xnList == null || xnList.Count == 0)
                 return false;
-            textBoxPort.Text = xnList.Item(0).ChildNodes.Item(0).Value;
+            textBoxPort.Text = xnList.Item(0).InnerText;
 
             xnList = m_docParGen.GetElementsByTagName("BACnet_NAME_STA");
-            if (xnList == null)
+            if (xnList == null || xnList.Count == 0)
                 return false;
-            textBoxName.Text = xnList.Item(0).ChildNodes.Item(0).Value;
+            textBoxName.Text = xnList.Item(0).InnerText;
 
             xnList = m_docParGen.GetElementsByTagName("BACnet_DEV_IDE");
-            if (xnList == null)
+            if (xnList == null || xnList.Count == 0)
                 return false;
-            textBoxID.Text = xnList.Item(0).ChildNodes.Item(0).Value;
+            textBoxID.Text = xnList.Item(0).InnerText;
 
             xnList = m_docParGen.GetElementsByTagName("Modbus_TCP_Master_IP1");
             if (xnList != null && xnList.Count > 0)
-                textBoxModbusIP1.Text = xnList.Item(0).ChildNodes.Item(0).Value;
+                textBoxModbusIP1.Text = xnList.Item(0).InnerText;
 
             xnList = m_docParGen.GetElementsByTagName("Modbus_TCP_Master_IP2");
             if (xnList != null && xnList.Count > 0)
-                textBoxModbusIP2.Text = xnList.Item(0).ChildNodes.Item(0).Value;
+                textBoxModbusIP2.Text = xnList.Item(0).InnerText;
 
             xnList = m_docParGen.GetElementsByTagName("Modbus_TCP_Master_IP3");
             if (xnList != null && xnList.Count > 0)
-                textBoxModbusIP3.Text = xnList.Item(0).ChildNodes.Item(0).Value;
+                textBoxModbusIP3.Text = xnList.Item(0).InnerText;
 
             xnList = m_docParGen.GetElementsByTagName("Modbus_TCP_Master_IP4");
             if (xnList != null && xnList.Count > 0)
-                textBoxModbusIP4.Text = xnList.Item(0).ChildNodes.Item(0).Value;
+                textBoxModbusIP4.Text = xnList.Item(0).InnerText;
 
             xnList = m_docParGen.GetElementsByTagName("Commissioning_PC_IP4");
             if (xnList != null && xnList.Count > 0)
-                textBoxIP_PC_4.Text = xnList.Item(0).ChildNodes.Item(0).Value;
+                textBoxIP_PC_4.Text = xnList.Item(0).InnerText;
             m_sIP_PC_4 = textBoxIP_PC_4.Text;
 
             // Controller_type value
