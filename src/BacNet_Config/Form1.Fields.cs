@@ -299,7 +299,7 @@ namespace BacNet_Config
 
             // Get Unit info, but must be after the previous ifs
             for (short a = 0; a < m_nMaxUnits; a++)
-                m_arUnitType.Add((short)0);
+                m_arUnitType.Add((short)UnitType.PressurizationUnit);
 
             LoadConfiguration();
 
@@ -438,7 +438,7 @@ namespace BacNet_Config
 
             // Controller_type value
             for (short a = 0; a < m_nMaxUnits; a++)
-                m_arUnitType[a] = (short)0;
+                m_arUnitType[a] = (short)UnitType.PressurizationUnit;
             checkBoxPX1.Checked = false;
             checkBoxPX2.Checked = false;
             checkBoxPX3.Checked = false;
@@ -459,7 +459,7 @@ namespace BacNet_Config
                 for (short a = 0; a < m_nMaxUnits && a < listTypes.Length; a++)
                 {
                     m_arUnitType[a] = Convert.ToInt16(listTypes[a]);
-                    if ((short)m_arUnitType[a] == 0)
+                    if ((short)m_arUnitType[a] == (short)UnitType.PressurizationUnit)
                     {
                         if (a == 0)
                             checkBoxPX1.Checked = true;
@@ -470,7 +470,7 @@ namespace BacNet_Config
                         else if (a == 3)
                             checkBoxPX4.Checked = true;
                     }
-                    else if ((short)m_arUnitType[a] == 1)
+                    else if ((short)m_arUnitType[a] == (short)UnitType.SD)
                     {
                         if (a == 0)
                             checkBoxSD1.Checked = true;
@@ -481,7 +481,7 @@ namespace BacNet_Config
                         else if (a == 3)
                             checkBoxSD4.Checked = true;
                     }
-                    else if ((short)m_arUnitType[a] == 2)
+                    else if ((short)m_arUnitType[a] == (short)UnitType.Revitalization)
                     {
                         if (a == 0)
                             checkBoxRX1.Checked = true;

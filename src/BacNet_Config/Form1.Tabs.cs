@@ -372,19 +372,18 @@ namespace BacNet_Config
         // ALL_UNITS = 549, 41, 47, 44
         private void pictureBox_MouseMove(object sender, MouseEventArgs e)
         {
-            MouseEventArgs me = (MouseEventArgs)e;
             m_nActiveArea = 0;
-            if (me.Location.X >= 68   && me.Location.X <= 103  && me.Location.Y >= 33 && me.Location.Y <= 186)   // TACt_T1 ok
+            if (e.Location.X >= 68   && e.Location.X <= 103  && e.Location.Y >= 33 && e.Location.Y <= 186)   // TACt_T1 ok
             { m_nActiveArea = 1; this.Cursor = Cursors.Hand; }
-            else if (me.Location.X >= 114 && me.Location.X <= 216 && me.Location.Y >= 17 && me.Location.Y <= 125)  // SD_1 ok
+            else if (e.Location.X >= 114 && e.Location.X <= 216 && e.Location.Y >= 17 && e.Location.Y <= 125)  // SD_1 ok
             { m_nActiveArea = 2; this.Cursor = Cursors.Hand; }
-            else if (me.Location.X >= 220 && me.Location.X <= 321 && me.Location.Y >= 17 && me.Location.Y <= 125 && m_nQUnits >= 2)  // SD_2
+            else if (e.Location.X >= 220 && e.Location.X <= 321 && e.Location.Y >= 17 && e.Location.Y <= 125 && m_nQUnits >= 2)  // SD_2
             { m_nActiveArea = 3; this.Cursor = Cursors.Hand; }
-            else if (me.Location.X >= 326 && me.Location.X <= 427 && me.Location.Y >= 17 && me.Location.Y <= 125 && m_nQUnits >= 3)  // SD_3
+            else if (e.Location.X >= 326 && e.Location.X <= 427 && e.Location.Y >= 17 && e.Location.Y <= 125 && m_nQUnits >= 3)  // SD_3
             { m_nActiveArea = 4; this.Cursor = Cursors.Hand; }
-            else if (me.Location.X >= 431 && me.Location.X <= 532 && me.Location.Y >= 17 && me.Location.Y <= 125 && m_nQUnits >= 4)  // SD_4
+            else if (e.Location.X >= 431 && e.Location.X <= 532 && e.Location.Y >= 17 && e.Location.Y <= 125 && m_nQUnits >= 4)  // SD_4
             { m_nActiveArea = 5; this.Cursor = Cursors.Hand; }
-            else if (me.Location.X >= 549 && me.Location.X <= 596 && me.Location.Y >= 41 && me.Location.Y <= 85)   // ALL_UNITS
+            else if (e.Location.X >= 549 && e.Location.X <= 596 && e.Location.Y >= 41 && e.Location.Y <= 85)   // ALL_UNITS
             { m_nActiveArea = 6; this.Cursor = Cursors.Hand; }
             else
                 this.Cursor = m_cursorDefaut;
@@ -604,147 +603,147 @@ namespace BacNet_Config
         {
             if (!m_bCheckChange)
                 return;
-            SelectOption("ExtWaterPOH", checkBoxBASD.Checked, (short)m_nIndexUnit);
+            SelectOption("ExtWaterPOH", checkBoxBASD.Checked, m_nIndexUnit);
         }
 
         private void checkBoxPOCSD_CheckedChanged(object sender, EventArgs e)
         {
             if (!m_bCheckChange)
                 return;
-            SelectOption("POC", checkBoxPOCSD.Checked, (short)m_nIndexUnit);
+            SelectOption("POC", checkBoxPOCSD.Checked, m_nIndexUnit);
         }
 
         private void checkBoxKWOUTSD_CheckedChanged(object sender, EventArgs e)
         {
             if (!m_bCheckChange)
                 return;
-            SelectOption("ExtElecPOH", checkBoxKWOUTSD.Checked, (short)m_nIndexUnit);
+            SelectOption("ExtElecPOH", checkBoxKWOUTSD.Checked, m_nIndexUnit);
         }
 
         private void checkBoxCPPX_CheckedChanged(object sender, EventArgs e)
         {
             if (!m_bCheckChange)
                 return;
-            SelectOption("CP", checkBoxCPPX.Checked, (short)m_nIndexUnit);
+            SelectOption("CP", checkBoxCPPX.Checked, m_nIndexUnit);
         }
 
         private void checkBoxCPRX_CheckedChanged(object sender, EventArgs e)
         {
             if (!m_bCheckChange)
                 return;
-            SelectOption("CP", checkBoxCPRX.Checked, (short)m_nIndexUnit);
+            SelectOption("CP", checkBoxCPRX.Checked, m_nIndexUnit);
         }
 
         private void checkBoxCPSD_CheckedChanged(object sender, EventArgs e)
         {
             if (!m_bCheckChange)
                 return;
-            SelectOption("CP", checkBoxCPSD.Checked, (short)m_nIndexUnit);
+            SelectOption("CP", checkBoxCPSD.Checked, m_nIndexUnit);
         }
 
         private void checkBoxPOCPX_CheckedChanged(object sender, EventArgs e)
         {
             if (!m_bCheckChange)
                 return;
-            SelectOption("POC", checkBoxPOCPX.Checked, (short)m_nIndexUnit);
+            SelectOption("POC", checkBoxPOCPX.Checked, m_nIndexUnit);
         }
 
         private void checkBoxPOCRX_CheckedChanged(object sender, EventArgs e)
         {
             if (!m_bCheckChange)
                 return;
-            SelectOption("POC", checkBoxPOCRX.Checked, (short)m_nIndexUnit);
+            SelectOption("POC", checkBoxPOCRX.Checked, m_nIndexUnit);
         }
 
         private void checkBoxKWEXTPX_CheckedChanged(object sender, EventArgs e)
         {
             if (!m_bCheckChange)
                 return;
-            SelectOption("ExtElecPOH", checkBoxKWEXTPX.Checked, (short)m_nIndexUnit);
+            SelectOption("ExtElecPOH", checkBoxKWEXTPX.Checked, m_nIndexUnit);
         }
 
         private void checkBoxBAPX_CheckedChanged(object sender, EventArgs e)
         {
             if (!m_bCheckChange)
                 return;
-            SelectOption("ExtWaterPOH", checkBoxBAPX.Checked, (short)m_nIndexUnit);
+            SelectOption("ExtWaterPOH", checkBoxBAPX.Checked, m_nIndexUnit);
         }
 
         private void checkBoxKWEXTRX_CheckedChanged(object sender, EventArgs e)
         {
             if (!m_bCheckChange)
                 return;
-            SelectOption("ExtElecPOH", checkBoxKWEXTRX.Checked, (short)m_nIndexUnit);
+            SelectOption("ExtElecPOH", checkBoxKWEXTRX.Checked, m_nIndexUnit);
         }
 
         private void checkBoxBARX_CheckedChanged(object sender, EventArgs e)
         {
             if (!m_bCheckChange)
                 return;
-            SelectOption("ExtWaterPOH", checkBoxBARX.Checked, (short)m_nIndexUnit);
+            SelectOption("ExtWaterPOH", checkBoxBARX.Checked, m_nIndexUnit);
         }
 
         private void checkBoxKWoutPX_CheckedChanged(object sender, EventArgs e)
         {
             if (!m_bCheckChange)
                 return;
-            SelectOption("IntElecPOH", checkBoxKWoutPX.Checked, (short)m_nIndexUnit);
+            SelectOption("IntElecPOH", checkBoxKWoutPX.Checked, m_nIndexUnit);
         }
 
         private void checkBoxNVPX_CheckedChanged(object sender, EventArgs e)
         {
             if (!m_bCheckChange)
                 return;
-            SelectOption("IntWaterPOH", checkBoxNVPX.Checked, (short)m_nIndexUnit);
+            SelectOption("IntWaterPOH", checkBoxNVPX.Checked, m_nIndexUnit);
         }
 
         private void checkBoxKWOUTRX_CheckedChanged(object sender, EventArgs e)
         {
             if (!m_bCheckChange)
                 return;
-            SelectOption("IntElecPOH", checkBoxKWOUTRX.Checked, (short)m_nIndexUnit);
+            SelectOption("IntElecPOH", checkBoxKWOUTRX.Checked, m_nIndexUnit);
         }
 
         private void checkBoxNVRX_CheckedChanged(object sender, EventArgs e)
         {
             if (!m_bCheckChange)
                 return;
-            SelectOption("IntWaterPOH", checkBoxNVRX.Checked, (short)m_nIndexUnit);
+            SelectOption("IntWaterPOH", checkBoxNVRX.Checked, m_nIndexUnit);
         }
 
         private void checkBoxSelPH_CheckedChanged(object sender, EventArgs e)
         {
             if (!m_bCheckChange)
                 return;
-            SelectOption("Preheater", checkBoxSelPH.Checked, (short)m_nIndexUnit);
+            SelectOption("Preheater", checkBoxSelPH.Checked, m_nIndexUnit);
         }
 
         private void checkBox2FANSD_CheckedChanged(object sender, EventArgs e)
         {
             if (!m_bCheckChange)
                 return;
-            SelectOption("Fan2", checkBox2FANSD.Checked, (short)m_nIndexUnit);
+            SelectOption("Fan2", checkBox2FANSD.Checked, m_nIndexUnit);
         }
 
         private void checkBoxCTPX_CheckedChanged(object sender, EventArgs e)
         {
             if (!m_bCheckChange)
                 return;
-            SelectOption("Dampers", checkBoxCTPX.Checked, (short)m_nIndexUnit);
+            SelectOption("Dampers", checkBoxCTPX.Checked, m_nIndexUnit);
         }
 
         private void checkBoxCTRX_CheckedChanged(object sender, EventArgs e)
         {
             if (!m_bCheckChange)
                 return;
-            SelectOption("Dampers", checkBoxCTRX.Checked, (short)m_nIndexUnit);
+            SelectOption("Dampers", checkBoxCTRX.Checked, m_nIndexUnit);
         }
 
         private void checkBoxCTSD_CheckedChanged(object sender, EventArgs e)
         {
             if (!m_bCheckChange)
                 return;
-            SelectOption("Dampers", checkBoxCTSD.Checked, (short)m_nIndexUnit);
+            SelectOption("Dampers", checkBoxCTSD.Checked, m_nIndexUnit);
         }
 
         // SelectOption: selects or clears the objects of an option for one unit.

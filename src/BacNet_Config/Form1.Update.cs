@@ -157,10 +157,10 @@ namespace BacNet_Config
             else if (m_nTestCom == 2)
             {
                 // get T°2 of unit #1.
-                Int16 sData = 0;
-                if (m_modbus.GetRegisterValueReceived(1, 40156, ref sData, false, false) == true)
+                Int16 nData = 0;
+                if (m_modbus.GetRegisterValueReceived(1, 40156, ref nData, false, false) == true)
                 {
-                    textBoxTestComResult.Text += string.Format("UNIT#1: communication success: value read={0}°C\r\n", (double)sData / 10.0);
+                    textBoxTestComResult.Text += string.Format("UNIT#1: communication success: value read={0}°C\r\n", nData / 10.0);
                     m_nTestCom++;
                     m_nQTickTestCom = 0;
                 }
@@ -201,10 +201,10 @@ namespace BacNet_Config
             else if (m_nTestCom == 4)
             {
                 // get T°2 of unit #2.
-                Int16 sData = 0;
-                if (m_modbus.GetRegisterValueReceived(1, 40156, ref sData, false, false) == true)
+                Int16 nData = 0;
+                if (m_modbus.GetRegisterValueReceived(1, 40156, ref nData, false, false) == true)
                 {
-                    textBoxTestComResult.Text += string.Format("UNIT#2: communication success: value read={0}°C\r\n", (double)sData / 10.0);
+                    textBoxTestComResult.Text += string.Format("UNIT#2: communication success: value read={0}°C\r\n", nData / 10.0);
                     m_nTestCom++;
                     m_nQTickTestCom = 0;
                 }
@@ -245,10 +245,10 @@ namespace BacNet_Config
             else if (m_nTestCom == 6)
             {
                 // get T°2 of unit #3.
-                Int16 sData = 0;
-                if (m_modbus.GetRegisterValueReceived(1, 40156, ref sData, false, false) == true)
+                Int16 nData = 0;
+                if (m_modbus.GetRegisterValueReceived(1, 40156, ref nData, false, false) == true)
                 {
-                    textBoxTestComResult.Text += string.Format("UNIT#3: communication success: value read={0}°C\r\n", (double)sData / 10.0);
+                    textBoxTestComResult.Text += string.Format("UNIT#3: communication success: value read={0}°C\r\n", nData / 10.0);
                     m_nTestCom++;
                     m_nQTickTestCom = 0;
                 }
@@ -289,10 +289,10 @@ namespace BacNet_Config
             else if (m_nTestCom == 8)
             {
                 // get T°2 of unit #4.
-                Int16 sData = 0;
-                if (m_modbus.GetRegisterValueReceived(1, 40156, ref sData, false, false) == true)
+                Int16 nData = 0;
+                if (m_modbus.GetRegisterValueReceived(1, 40156, ref nData, false, false) == true)
                 {
-                    textBoxTestComResult.Text += string.Format("UNIT#4: communication success: value read={0}°C\r\n", (double)sData / 10.0);
+                    textBoxTestComResult.Text += string.Format("UNIT#4: communication success: value read={0}°C\r\n", nData / 10.0);
                     m_nTestCom++;
                     m_nQTickTestCom = 0;
                 }
@@ -342,7 +342,6 @@ namespace BacNet_Config
             }
 
             XmlNodeList row = m_docBACnet.GetElementsByTagName("row");  
-            ListViewItem lvi = (ListViewItem)listViewObjects.Items[e.Index];
 
             for (Int16 i = 0; i < row.Count; i++)
             {
@@ -382,7 +381,7 @@ namespace BacNet_Config
             PopulateList(0);
 			
             // Preheater if not used & T3 not used: decheck all options.
-            if ((short)m_arUnitType[nIndexUnit] == 1)
+            if ((short)m_arUnitType[nIndexUnit] == (short)UnitType.SD)
             {
                 // default.
                 SelectOption("Preheater", false, nIndexUnit);
@@ -393,7 +392,7 @@ namespace BacNet_Config
                 SelectOption("Fan2", false, nIndexUnit);
 				SelectChangeOver(false, nIndexUnit);
             }
-            else if ((short)m_arUnitType[nIndexUnit] == 2)
+            else if ((short)m_arUnitType[nIndexUnit] == (short)UnitType.Revitalization)
             {
                 // default.
                 SelectOption("Preheater", false, nIndexUnit);

@@ -381,7 +381,7 @@ namespace BacNet_Config
                     if (!mapUnitToMU.ContainsKey(k + 1))
                         continue; // no rows of unit #1 to clone in this section.
                     ArrayList arUnit = mapUnitToMU[k + 1];
-                    for (short i = 0; i < (short)(arUnit.Count); i++)
+                    for (short i = 0; i < arUnit.Count; i++)
                     {
                         root.AppendChild((XmlNode)(arUnit[i]));
                     }
@@ -671,7 +671,7 @@ namespace BacNet_Config
                     else
                     {
                         m_sProject = m_sDirProject.Substring(m_sDirProject.LastIndexOf(Path.DirectorySeparatorChar) + 1);
-                        CopyDIrectory(m_sDirApp + Path.DirectorySeparatorChar + "bin", m_sDirProject + Path.DirectorySeparatorChar + "bin");
+                        CopyDirectory(m_sDirApp + Path.DirectorySeparatorChar + "bin", m_sDirProject + Path.DirectorySeparatorChar + "bin");
                     }
 
                     this.Text = string.Format("BACnet Config - {0}", m_sProject);
@@ -766,12 +766,12 @@ namespace BacNet_Config
                     m_sProject = m_sDirProject.Substring(m_sDirProject.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                 this.Text = string.Format("BACnet Config - {0}", m_sProject);
                 if (m_sDirProject != m_sDirApp)
-                    CopyDIrectory(m_sDirApp + Path.DirectorySeparatorChar + "bin", m_sDirProject + Path.DirectorySeparatorChar + "bin");
+                    CopyDirectory(m_sDirApp + Path.DirectorySeparatorChar + "bin", m_sDirProject + Path.DirectorySeparatorChar + "bin");
             }
         }
 
         // ****************************
-        private void CopyDIrectory(string sDirSource, string sDirDest)
+        private void CopyDirectory(string sDirSource, string sDirDest)
         {
             // Get the subdirectories for the specified directory.
             DirectoryInfo dir = new DirectoryInfo(sDirSource);
