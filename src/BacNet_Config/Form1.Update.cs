@@ -7,10 +7,8 @@ using System.Xml;
 
 namespace BacNet_Config
 {
-    // Form1.
     public partial class Form1 : Form
 	{
-        // UpdateUnits.
         private void UpdateUnits()
         {
             comboBoxFilter.MaxDropDownItems = m_nQUnits;
@@ -87,7 +85,6 @@ namespace BacNet_Config
             toolStripButtonRemove.Enabled = (m_nQUnits > 1);
         }
 
-        // timerUpdate_Tick.
         private void timerUpdate_Tick(object sender, EventArgs e)
         {
             textBoxModbusIP1.Text = textBoxIP1.Text;
@@ -333,7 +330,6 @@ namespace BacNet_Config
             #endregion
         }
 
-        // listViewObjects_ItemCheck.
         private void listViewObjects_ItemCheck(object sender, ItemCheckEventArgs e)
         {
             if (m_bCheckChange == false)
@@ -357,7 +353,6 @@ namespace BacNet_Config
             }
         }
 
-        // SelectAllObjects.
         private void SelectAllObjects(Int16 nIndexUnit)
         {
             if (nIndexUnit < 0 || nIndexUnit >= m_nMaxUnits)
@@ -419,7 +414,6 @@ namespace BacNet_Config
             }
         }
 
-        // listViewObjects_SizeChanged.
         private void listViewObjects_SizeChanged(object sender, EventArgs e)
         {
             if (this.listViewObjects.Columns.Count<1)
@@ -429,7 +423,6 @@ namespace BacNet_Config
             this.listViewObjects.Columns[1].Width = this.listViewObjects.Width - 21;
         }
 
-        // tabControl_SelectedIndexChanged.
         private void tabControl_SelectedIndexChanged(object sender, EventArgs e)
         {
             addToolStripMenuItem.Enabled = (m_nQUnits < m_nMaxUnits && tabControl.SelectedIndex == 0);
@@ -537,7 +530,6 @@ namespace BacNet_Config
             }
         }
 
-        // listViewObjects_ColumnClick.
         private void listViewObjects_ColumnClick(object sender, ColumnClickEventArgs e)
         {
             if (e.Column != 0)
@@ -552,13 +544,11 @@ namespace BacNet_Config
         }
 
        
-        // comboBoxFilter_SelectedIndexChanged.
         private void comboBoxFilter_SelectedIndexChanged(object sender, EventArgs e)
         {
             PopulateList((Int16)(comboBoxFilter.SelectedIndex));
         }
 
-        // PopulateList.
         private void PopulateList(Int16 nFilter)
         {
             m_bCheckChange = false;
@@ -621,55 +611,46 @@ namespace BacNet_Config
         }
 
 
-        // textBoxIP1_TextChanged.
         private void textBoxIP1_TextChanged(object sender, EventArgs e)
         {
             m_bChange = m_bCheckChange;
         }
 
-        // textBoxIP2_TextChanged.
         private void textBoxIP2_TextChanged(object sender, EventArgs e)
         {
             m_bChange = m_bCheckChange;
         }
 
-        // textBoxIP3_TextChanged.
         private void textBoxIP3_TextChanged(object sender, EventArgs e)
         {
             m_bChange = m_bCheckChange;
         }
 
-        // textBoxIP4_TextChanged.
         private void textBoxIP4_TextChanged(object sender, EventArgs e)
         {
             m_bChange = m_bCheckChange;
         }
 
-        // textBoxMask1_TextChanged.
         private void textBoxMask1_TextChanged(object sender, EventArgs e)
         {
             m_bChange = m_bCheckChange;
         }
 
-        // textBoxMask2_TextChanged.
         private void textBoxMask2_TextChanged(object sender, EventArgs e)
         {
             m_bChange = m_bCheckChange;
         }
 
-        // textBoxMask3_TextChanged.
         private void textBoxMask3_TextChanged(object sender, EventArgs e)
         {
             m_bChange = m_bCheckChange;
         }
 
-        // textBoxMask4_TextChanged.
         private void textBoxMask4_TextChanged(object sender, EventArgs e)
         {
             m_bChange = m_bCheckChange;
         }
 
-        // textBoxGW1_TextChanged.
         private void textBoxGW1_TextChanged(object sender, EventArgs e)
         {
             m_bChange = m_bCheckChange;
@@ -682,7 +663,6 @@ namespace BacNet_Config
             textBoxGW_PC_1.Text = textBoxGW1.Text;
         }
 
-        // textBoxGW2_TextChanged.
         private void textBoxGW2_TextChanged(object sender, EventArgs e)
         {
             m_bChange = m_bCheckChange;
@@ -694,7 +674,6 @@ namespace BacNet_Config
             textBoxGW_PC_2.Text = textBoxGW2.Text;
         }
 
-        // textBoxGW3_TextChanged.
         private void textBoxGW3_TextChanged(object sender, EventArgs e)
         {
             m_bChange = m_bCheckChange;
@@ -706,7 +685,6 @@ namespace BacNet_Config
             textBoxGW_PC_3.Text = textBoxGW3.Text;
         }
 
-        // textBoxGW4_TextChanged.
         private void textBoxGW4_TextChanged(object sender, EventArgs e)
         {
             m_bChange = m_bCheckChange;
@@ -718,31 +696,26 @@ namespace BacNet_Config
             textBoxGW_PC_4.Text = textBoxGW4.Text;
         }
 
-        // textBoxPort_TextChanged.
         private void textBoxPort_TextChanged(object sender, EventArgs e)
         {
             m_bChange = m_bCheckChange;
         }
 
-        // textBoxID_TextChanged.
         private void textBoxID_TextChanged(object sender, EventArgs e)
         {
             m_bChange = m_bCheckChange;
         }
 
-        // textBoxName_TextChanged.
         private void textBoxName_TextChanged(object sender, EventArgs e)
         {
             m_bChange = m_bCheckChange;
         }
 
-        // checkBoxGW_CheckedChanged.
         private void checkBoxGW_CheckedChanged(object sender, EventArgs e)
         {
             m_bChange = m_bCheckChange;
         }
 
-        // textBoxIP_1_4_TextChanged.
         private void textBoxIP_1_4_TextChanged(object sender, EventArgs e)
         {
             if (m_bCheckChange == false)
@@ -752,7 +725,6 @@ namespace BacNet_Config
             m_bChange = true;
         }
 
-        // textBoxIP_2_4_TextChanged.
         private void textBoxIP_2_4_TextChanged(object sender, EventArgs e)
         {
             if (m_bCheckChange == false)
@@ -762,7 +734,6 @@ namespace BacNet_Config
             m_bChange = true;
         }
 
-        // textBoxIP_3_4_TextChanged.
         private void textBoxIP_3_4_TextChanged(object sender, EventArgs e)
         {
             if (m_bCheckChange == false)
@@ -772,7 +743,6 @@ namespace BacNet_Config
             m_bChange = true;
         }
 
-        // textBoxIP_4_4_TextChanged.
         private void textBoxIP_4_4_TextChanged(object sender, EventArgs e)
         {
             if (m_bCheckChange == false)
@@ -782,7 +752,6 @@ namespace BacNet_Config
             m_bChange = true;
         }
 
-        // textBoxIP_PC_4_TextChanged.
         private void textBoxIP_PC_4_TextChanged(object sender, EventArgs e)
         {
             if (m_bCheckChange == false)
@@ -792,7 +761,6 @@ namespace BacNet_Config
             m_bChange = true;
         }
 
-        // textBoxModbusIP4_TextChanged.
         private void textBoxModbusIP4_TextChanged(object sender, EventArgs e)
         {
             if (m_bCheckChange == false)

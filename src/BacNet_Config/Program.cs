@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 namespace BacNet_Config
 {
-    // Program.
     static class Program
     {
         // The main entry point for the application.

@@ -23,7 +23,6 @@ namespace ModbusLib
     {
     }
 
-    // ModbusEventHandler.
     public class ModbusEventHandler
     {
         public event EventHandler<ComExceptionEventArgs> RaiseComExceptionEvent;
