@@ -9,7 +9,7 @@ using static BacNet_Config.Tests.FormDriver;
 
 namespace BacNet_Config.Tests
 {
-    // Job 10 and 13: the Test tab reads T°2 of each unit, then pings the gateway; closing ends the link.
+    // The Test tab reads T°2 of each unit, then pings the gateway; closing ends the link.
     public class CommunicationTests : IDisposable
     {
         List<Process> m_listUnits = new List<Process>();

@@ -7,7 +7,7 @@ using static BacNet_Config.Tests.FormDriver;
 
 namespace BacNet_Config.Tests
 {
-    // Job 6: Export and Import a project as a .zip.
+    // Export and Import a project as a .zip.
     public class ImportExportTests
     {
         [Fact]

@@ -8,7 +8,7 @@ using static BacNet_Config.Tests.FormDriver;
 
 namespace BacNet_Config.Tests
 {
-    // Jobs 4 and 5: Save, Save As and Open a project folder.
+    // Save, Save As and Open a project folder.
     public class ProjectFileTests
     {
         static List<XmlNode> Rows(string sFile)

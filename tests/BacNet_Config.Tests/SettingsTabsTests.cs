@@ -12,7 +12,7 @@ using static BacNet_Config.Tests.FormDriver;
 
 namespace BacNet_Config.Tests
 {
-    // Jobs 7, 8, 9 and 12: the PC, BACnet and Units tabs, and About, with the stand-ins of stubs/bin.
+    // The PC, BACnet and Units tabs, and About, with the stand-ins of stubs/bin.
     public class SettingsTabsTests : IDisposable
     {
         string m_sLog = Path.Combine(NewFolder(), "stubs.log");

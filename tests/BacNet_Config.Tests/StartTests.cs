@@ -4,7 +4,7 @@ using static BacNet_Config.Tests.FormDriver;
 
 namespace BacNet_Config.Tests
 {
-    // Job 1: the window opens with the sample project of the application folder.
+    // The window opens with the sample project of the application folder.
     public class StartTests
     {
         [Fact]

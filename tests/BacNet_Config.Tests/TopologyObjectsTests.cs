@@ -7,7 +7,7 @@ using static BacNet_Config.Tests.FormDriver;
 
 namespace BacNet_Config.Tests
 {
-    // Jobs 2 and 3: the Topology and Objects tabs.
+    // The Topology and Objects tabs.
     public class TopologyObjectsTests
     {
         static Form1 Show()
