@@ -25,7 +25,7 @@ namespace BacNet_Config
             cmd.Start();
 
             string strResult = cmd.StandardOutput.ReadToEnd();
-            ArrayList ar = new ArrayList(); 
+            ArrayList arAdapter = new ArrayList(); 
 
             char[] charSeparators = new char[] { '\r' };
 
@@ -39,7 +39,7 @@ namespace BacNet_Config
                 {
                     short nIdx = (short)line.LastIndexOf("  ");
                     if (nIdx > 0)
-                        ar.Add(line.Substring(nIdx + 2, line.Length - nIdx - 2));
+                        arAdapter.Add(line.Substring(nIdx + 2, line.Length - nIdx - 2));
                 }
             }
 
@@ -69,11 +69,11 @@ namespace BacNet_Config
                 string sTitle = strResult.Substring(nIdx1, nIdx2 - nIdx1);
                 nIdx1 = nIdx2;
 
-                foreach(string stest in ar)
+                foreach(string sAdapter in arAdapter)
                 {
-                    if (sTitle.IndexOf(stest) >= 0)
+                    if (sTitle.IndexOf(sAdapter) >= 0)
                     {
-                        sTitle = stest;
+                        sTitle = sAdapter;
                         break;
                     }
                 }

@@ -102,10 +102,10 @@ namespace BacNet_Config
             nodes = m_docParGen.GetElementsByTagName("Modbus_TCP_Master_IP1");
             if (nodes == null || nodes.Count == 0)
             {
-                XmlNodeList nodes_= m_docParGen.GetElementsByTagName("Par_Gen");
+                XmlNodeList nodesParGen = m_docParGen.GetElementsByTagName("Par_Gen");
                 XmlNode node = m_docParGen.CreateNode(XmlNodeType.Element, "Modbus_TCP_Master_IP1", "");
                 node.InnerText = textBoxModbusIP1.Text;
-                nodes_.Item(0).AppendChild(node);
+                nodesParGen.Item(0).AppendChild(node);
             }
             else
             {
@@ -114,10 +114,10 @@ namespace BacNet_Config
             nodes = m_docParGen.GetElementsByTagName("Modbus_TCP_Master_IP2");
             if (nodes == null || nodes.Count == 0)
             {
-                XmlNodeList nodes_ = m_docParGen.GetElementsByTagName("Par_Gen");
+                XmlNodeList nodesParGen = m_docParGen.GetElementsByTagName("Par_Gen");
                 XmlNode node = m_docParGen.CreateNode(XmlNodeType.Element, "Modbus_TCP_Master_IP2", "");
                 node.InnerText = textBoxModbusIP2.Text;
-                nodes_.Item(0).AppendChild(node);
+                nodesParGen.Item(0).AppendChild(node);
             }
             else
             {
@@ -126,10 +126,10 @@ namespace BacNet_Config
             nodes = m_docParGen.GetElementsByTagName("Modbus_TCP_Master_IP3");
             if (nodes == null || nodes.Count == 0)
             {
-                XmlNodeList nodes_ = m_docParGen.GetElementsByTagName("Par_Gen");
+                XmlNodeList nodesParGen = m_docParGen.GetElementsByTagName("Par_Gen");
                 XmlNode node = m_docParGen.CreateNode(XmlNodeType.Element, "Modbus_TCP_Master_IP3", "");
                 node.InnerText = textBoxModbusIP3.Text;
-                nodes_.Item(0).AppendChild(node);
+                nodesParGen.Item(0).AppendChild(node);
             }
             else
             {
@@ -138,10 +138,10 @@ namespace BacNet_Config
             nodes = m_docParGen.GetElementsByTagName("Modbus_TCP_Master_IP4");
             if (nodes == null || nodes.Count == 0)
             {
-                XmlNodeList nodes_ = m_docParGen.GetElementsByTagName("Par_Gen");
+                XmlNodeList nodesParGen = m_docParGen.GetElementsByTagName("Par_Gen");
                 XmlNode node = m_docParGen.CreateNode(XmlNodeType.Element, "Modbus_TCP_Master_IP4", "");
                 node.InnerText = textBoxModbusIP4.Text;
-                nodes_.Item(0).AppendChild(node);
+                nodesParGen.Item(0).AppendChild(node);
             }
             else
             {
@@ -150,10 +150,10 @@ namespace BacNet_Config
             nodes = m_docParGen.GetElementsByTagName("Modbus_TCP_Master_SM1");
             if (nodes == null || nodes.Count == 0)
             {
-                XmlNodeList nodes_ = m_docParGen.GetElementsByTagName("Par_Gen");
+                XmlNodeList nodesParGen = m_docParGen.GetElementsByTagName("Par_Gen");
                 XmlNode node = m_docParGen.CreateNode(XmlNodeType.Element, "Modbus_TCP_Master_SM1", "");
                 node.InnerText = textBoxMask1.Text;
-                nodes_.Item(0).AppendChild(node);
+                nodesParGen.Item(0).AppendChild(node);
             }
             else
             {
@@ -162,10 +162,10 @@ namespace BacNet_Config
             nodes = m_docParGen.GetElementsByTagName("Modbus_TCP_Master_SM2");
             if (nodes == null || nodes.Count == 0)
             {
-                XmlNodeList nodes_ = m_docParGen.GetElementsByTagName("Par_Gen");
+                XmlNodeList nodesParGen = m_docParGen.GetElementsByTagName("Par_Gen");
                 XmlNode node = m_docParGen.CreateNode(XmlNodeType.Element, "Modbus_TCP_Master_SM2", "");
                 node.InnerText = textBoxMask2.Text;
-                nodes_.Item(0).AppendChild(node);
+                nodesParGen.Item(0).AppendChild(node);
             }
             else
             {
@@ -174,10 +174,10 @@ namespace BacNet_Config
             nodes = m_docParGen.GetElementsByTagName("Modbus_TCP_Master_SM3");
             if (nodes == null || nodes.Count == 0)
             {
-                XmlNodeList nodes_ = m_docParGen.GetElementsByTagName("Par_Gen");
+                XmlNodeList nodesParGen = m_docParGen.GetElementsByTagName("Par_Gen");
                 XmlNode node = m_docParGen.CreateNode(XmlNodeType.Element, "Modbus_TCP_Master_SM3", "");
                 node.InnerText = textBoxMask3.Text;
-                nodes_.Item(0).AppendChild(node);
+                nodesParGen.Item(0).AppendChild(node);
             }
             else
             {
@@ -186,10 +186,10 @@ namespace BacNet_Config
             nodes = m_docParGen.GetElementsByTagName("Modbus_TCP_Master_SM4");
             if (nodes == null || nodes.Count == 0)
             {
-                XmlNodeList nodes_ = m_docParGen.GetElementsByTagName("Par_Gen");
+                XmlNodeList nodesParGen = m_docParGen.GetElementsByTagName("Par_Gen");
                 XmlNode node = m_docParGen.CreateNode(XmlNodeType.Element, "Modbus_TCP_Master_SM4", "");
                 node.InnerText = textBoxMask4.Text;
-                nodes_.Item(0).AppendChild(node);
+                nodesParGen.Item(0).AppendChild(node);
             }
             else
             {
@@ -198,10 +198,10 @@ namespace BacNet_Config
             nodes = m_docParGen.GetElementsByTagName("Modbus_TCP_Master_GAT1");
             if (nodes == null || nodes.Count == 0)
             {
-                XmlNodeList nodes_ = m_docParGen.GetElementsByTagName("Par_Gen");
+                XmlNodeList nodesParGen = m_docParGen.GetElementsByTagName("Par_Gen");
                 XmlNode node = m_docParGen.CreateNode(XmlNodeType.Element, "Modbus_TCP_Master_GAT1", "");
                 node.InnerText = textBoxGW1.Text;
-                nodes_.Item(0).AppendChild(node);
+                nodesParGen.Item(0).AppendChild(node);
             }
             else
             {
@@ -210,10 +210,10 @@ namespace BacNet_Config
             nodes = m_docParGen.GetElementsByTagName("Modbus_TCP_Master_GAT2");
             if (nodes == null || nodes.Count == 0)
             {
-                XmlNodeList nodes_ = m_docParGen.GetElementsByTagName("Par_Gen");
+                XmlNodeList nodesParGen = m_docParGen.GetElementsByTagName("Par_Gen");
                 XmlNode node = m_docParGen.CreateNode(XmlNodeType.Element, "Modbus_TCP_Master_GAT2", "");
                 node.InnerText = textBoxGW2.Text;
-                nodes_.Item(0).AppendChild(node);
+                nodesParGen.Item(0).AppendChild(node);
             }
             else
             {
@@ -222,10 +222,10 @@ namespace BacNet_Config
             nodes = m_docParGen.GetElementsByTagName("Modbus_TCP_Master_GAT3");
             if (nodes == null || nodes.Count == 0)
             {
-                XmlNodeList nodes_ = m_docParGen.GetElementsByTagName("Par_Gen");
+                XmlNodeList nodesParGen = m_docParGen.GetElementsByTagName("Par_Gen");
                 XmlNode node = m_docParGen.CreateNode(XmlNodeType.Element, "Modbus_TCP_Master_GAT3", "");
                 node.InnerText = textBoxGW3.Text;
-                nodes_.Item(0).AppendChild(node);
+                nodesParGen.Item(0).AppendChild(node);
             }
             else
             {
@@ -234,10 +234,10 @@ namespace BacNet_Config
             nodes = m_docParGen.GetElementsByTagName("Modbus_TCP_Master_GAT4");
             if (nodes == null || nodes.Count == 0)
             {
-                XmlNodeList nodes_ = m_docParGen.GetElementsByTagName("Par_Gen");
+                XmlNodeList nodesParGen = m_docParGen.GetElementsByTagName("Par_Gen");
                 XmlNode node = m_docParGen.CreateNode(XmlNodeType.Element, "Modbus_TCP_Master_GAT4", "");
                 node.InnerText = textBoxGW4.Text;
-                nodes_.Item(0).AppendChild(node);
+                nodesParGen.Item(0).AppendChild(node);
             }
             else
             {
@@ -246,10 +246,10 @@ namespace BacNet_Config
             nodes = m_docParGen.GetElementsByTagName("Modbus_TCP_Master_EN_GAT");
             if (nodes == null || nodes.Count == 0)
             {
-                XmlNodeList nodes_ = m_docParGen.GetElementsByTagName("Par_Gen");
+                XmlNodeList nodesParGen = m_docParGen.GetElementsByTagName("Par_Gen");
                 XmlNode node = m_docParGen.CreateNode(XmlNodeType.Element, "Modbus_TCP_Master_EN_GAT", "");
                 node.InnerText = checkBoxGW.Checked ? "1" : "0";
-                nodes_.Item(0).AppendChild(node);
+                nodesParGen.Item(0).AppendChild(node);
             }
             else
             {
@@ -258,10 +258,10 @@ namespace BacNet_Config
             nodes = m_docParGen.GetElementsByTagName("Commissioning_PC_IP4");
             if (nodes == null || nodes.Count == 0)
             {
-                XmlNodeList nodes_ = m_docParGen.GetElementsByTagName("Par_Gen");
+                XmlNodeList nodesParGen = m_docParGen.GetElementsByTagName("Par_Gen");
                 XmlNode node = m_docParGen.CreateNode(XmlNodeType.Element, "Commissioning_PC_IP4", "");
                 node.InnerText = textBoxIP_PC_4.Text;
-                nodes_.Item(0).AppendChild(node);
+                nodesParGen.Item(0).AppendChild(node);
             }
             else
             {
@@ -270,14 +270,14 @@ namespace BacNet_Config
             nodes = m_docParGen.GetElementsByTagName("HVACType");
             if (nodes == null || nodes.Count == 0)
             {
-                XmlNodeList nodes_ = m_docParGen.GetElementsByTagName("Par_Gen");
+                XmlNodeList nodesParGen = m_docParGen.GetElementsByTagName("Par_Gen");
                 XmlNode node = m_docParGen.CreateNode(XmlNodeType.Element, "HVACType", "");
                 node.InnerText = string.Format("{0}", m_arUnitType[0]);
                 for (short i = 1; i < (m_arUnitType.Count); i++)
                 {
                     node.InnerText += string.Format("-{0}", m_arUnitType[i]);
                 }
-                nodes_.Item(0).AppendChild(node);
+                nodesParGen.Item(0).AppendChild(node);
             }
             else
             {
