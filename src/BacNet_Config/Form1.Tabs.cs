@@ -404,7 +404,8 @@ namespace BacNet_Config
                 m_nActiveArea = 0;
                 this.Cursor = m_cursorDefaut;
                 tabControl.SelectedIndex = 1;   // tab 2
-                comboBoxFilter.SelectedIndex = 1;
+                if (tabControl.SelectedIndex == 1)
+                    comboBoxFilter.SelectedIndex = 1;
             }
             else if (m_nActiveArea == 3)
             // SD_2
@@ -412,7 +413,8 @@ namespace BacNet_Config
                 m_nActiveArea = 0;
                 this.Cursor = m_cursorDefaut;
                 tabControl.SelectedIndex = 1;
-                comboBoxFilter.SelectedIndex = 2;
+                if (tabControl.SelectedIndex == 1)
+                    comboBoxFilter.SelectedIndex = 2;
             }
             else if (m_nActiveArea == 4)
             // SD_3
@@ -420,7 +422,8 @@ namespace BacNet_Config
                 m_nActiveArea = 0;
                 this.Cursor = m_cursorDefaut;
                 tabControl.SelectedIndex = 1;
-                comboBoxFilter.SelectedIndex = 3;
+                if (tabControl.SelectedIndex == 1)
+                    comboBoxFilter.SelectedIndex = 3;
             }
             else if (m_nActiveArea == 5)
             // SD_4
@@ -428,7 +431,8 @@ namespace BacNet_Config
                 m_nActiveArea = 0;
                 this.Cursor = m_cursorDefaut;
                 tabControl.SelectedIndex = 1;
-                comboBoxFilter.SelectedIndex = 4;
+                if (tabControl.SelectedIndex == 1)
+                    comboBoxFilter.SelectedIndex = 4;
             }
             else if (m_nActiveArea == 6)
             // ALL_UNITS

@@ -143,6 +143,15 @@ namespace BacNet_Config.Tests
                 List<string> listText = WithDialogs(() => tabControl.SelectedIndex = 1);
                 Assert.Equal(new[] { "Please, save before because configuration has been changed." }, listText);
                 Assert.Equal(0, tabControl.SelectedIndex);
+
+                // a unit's area warns the same way, and sets no filter while the Objects tab stays shut.
+                listText = WithDialogs(() =>
+                {
+                    Call(form, "pictureBox_MouseMove", null, new MouseEventArgs(MouseButtons.None, 0, 150, 50, 0));
+                    Call(form, "pictureBox_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 150, 50, 0));
+                });
+                Assert.Equal(new[] { "Please, save before because configuration has been changed." }, listText);
+                Assert.Equal(0, tabControl.SelectedIndex);
             }
         }
 
